@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+
+namespace Ixdalin.Alarms.Domain.AggregatesModel.AlarmRuleAggregate
+{
+    /// <summary>
+    /// Equality covers namespace, data and priority override, so differing only by override gives
+    /// distinct triggers.
+    /// </summary>
+    public class AlarmCustomTrigger : SeedWork.ValueObject
+    {
+        public string Namespace { get; set; }
+        public string Data { get; set; }
+        public AlarmAggregate.AlarmPriority PriorityOverride { get; set; }
+
+        protected override IEnumerable<object> GetAtomicValues()
+        {
+            yield return Namespace;
+            yield return Data;
+            yield return PriorityOverride;
+        }
+    }
+}
