@@ -46,6 +46,16 @@ namespace Ixdalin.Alarms.Domain.Tests
         }
 
         [Fact]
+        public void ValueObjects_WithAnExtraValue_AreUnequalEitherWayRound()
+        {
+            var more = new AlarmDetail { EventData = new Dictionary<string, string> { ["floor"] = "2", ["zone"] = "north" } };
+            var fewer = new AlarmDetail { EventData = new Dictionary<string, string> { ["floor"] = "2" } };
+
+            Assert.False(more.Equals(fewer));
+            Assert.False(fewer.Equals(more));
+        }
+
+        [Fact]
         public void DomainResponse_CarriesSuccessOrTheError()
         {
             Assert.True(DomainResponse.Success.Successful);

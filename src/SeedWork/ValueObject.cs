@@ -61,9 +61,9 @@ namespace Ixdalin.Alarms.Domain.SeedWork
             var thisEnumerator = GetAtomicValues().GetEnumerator();
             var otherEnumerator = other.GetAtomicValues().GetEnumerator();
 
-            // Stops at the shorter sequence; the final check then rejects sequences of different
-            // length.
-            while (thisEnumerator.MoveNext() && otherEnumerator.MoveNext())
+            // Both enumerators move on every pass, so the loop stops when either one runs out.
+            bool thisMoved, otherMoved;
+            while ((thisMoved = thisEnumerator.MoveNext()) & (otherMoved = otherEnumerator.MoveNext()))
             {
                 if (thisEnumerator.Current is null ^ otherEnumerator.Current is null)
                 {
@@ -78,9 +78,8 @@ namespace Ixdalin.Alarms.Domain.SeedWork
                 }
             }
 
-            // Both enumerators must be exhausted together, e.g. three values against four returns
-            // false.
-            return !thisEnumerator.MoveNext() && !otherEnumerator.MoveNext();
+            // Both must run out together: three values against four is false either way round.
+            return thisMoved == otherMoved;
         }
 
         public override int GetHashCode()
