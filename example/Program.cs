@@ -18,6 +18,7 @@ namespace Ixdalin.Alarms.Domain.Example
             var trigger = new AlarmEventTrigger { EventTypeId = "smoke", EventDomainId = "fire" };
             trigger.EventSourceIds.Add("detector-12");
             var rule = new AlarmRule { Name = "Smoke detected" };
+            rule.NewAlarmRule();
             rule.AddEventTriggers(new[] { trigger });
 
             var detail = new AlarmDetail { EventSourceId = "detector-12", EventTypeId = "smoke", EventDomainId = "fire", EventName = "Smoke", EventGuid = Guid.NewGuid(), EventTimestamp = DateTimeOffset.UtcNow };

@@ -12,6 +12,8 @@ namespace Ixdalin.Alarms.Domain.Tests
         public void EventTriggers_AreAddedAndRemoved_RefusingDuplicatesAndMissingOnes()
         {
             var rule = new AlarmRule();
+            Assert.Empty(rule.DomainEvents);
+            rule.NewAlarmRule();
             Assert.IsType<AlarmRuleAdded>(Assert.Single(rule.DomainEvents));
 
             var door = new AlarmEventTrigger { EventTypeId = "door", EventDomainId = "access" };

@@ -4,7 +4,7 @@ using Ixdalin.Alarms.Domain.AggregatesModel.AlarmRuleAggregate;
 namespace Ixdalin.Alarms.Domain.Events
 {
     /// <summary>
-    /// Raised from the AlarmRule constructor, before any properties are set on the rule.
+    /// Raised by AlarmRule.NewAlarmRule when a rule is first created.
     /// </summary>
     public sealed class AlarmRuleAdded : IAlarmDomainEvent
     {

@@ -47,9 +47,8 @@ namespace Ixdalin.Alarms.Domain.AggregatesModel.AlarmAggregate
 
         public static AlarmCategory FromName(string name)
         {
-            // Match ignores case using the current culture, so results may vary with thread
-            // culture.
-            var state = List().SingleOrDefault(e => string.Equals(e.Name, name, StringComparison.CurrentCultureIgnoreCase));
+            // Match ignores case the same way on every culture.
+            var state = List().SingleOrDefault(e => string.Equals(e.Name, name, StringComparison.OrdinalIgnoreCase));
 
             if (state == null)
             {

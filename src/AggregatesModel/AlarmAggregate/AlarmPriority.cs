@@ -34,7 +34,7 @@ namespace Ixdalin.Alarms.Domain.AggregatesModel.AlarmAggregate
         public static AlarmPriority FromName(string name)
         {
             // SingleOrDefault throws if two entries share a name, so names must stay unique.
-            var state = List().SingleOrDefault(e => string.Equals(e.Name, name, StringComparison.CurrentCultureIgnoreCase));
+            var state = List().SingleOrDefault(e => string.Equals(e.Name, name, StringComparison.OrdinalIgnoreCase));
 
             return state ?? throw new AlarmDomainException($"Possible values for AlarmPriority: {string.Join(",", List().Select(e => e.Name))}");
         }

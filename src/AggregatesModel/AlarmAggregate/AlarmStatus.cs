@@ -37,9 +37,8 @@ namespace Ixdalin.Alarms.Domain.AggregatesModel.AlarmAggregate
 
         public static AlarmStatus FromName(string name)
         {
-            // Matching uses the current culture, so the same input can match differently on other
-            // cultures.
-            var state = List().SingleOrDefault(e => string.Equals(e.Name, name, StringComparison.CurrentCultureIgnoreCase));
+            // Matching ignores case the same way on every culture.
+            var state = List().SingleOrDefault(e => string.Equals(e.Name, name, StringComparison.OrdinalIgnoreCase));
 
             return state ?? throw new AlarmDomainException($"Possible values for AlarmStatus: {string.Join(",", List().Select(e => e.Name))}");
         }

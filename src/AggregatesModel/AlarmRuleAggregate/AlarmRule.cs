@@ -17,10 +17,6 @@ namespace Ixdalin.Alarms.Domain.AggregatesModel.AlarmRuleAggregate
             Tags = new HashSet<string>();
             EventTriggers = new List<AlarmEventTrigger>();
             Alarms = new List<Alarm>();
-
-            // Every new instance records an added event, including ones built to rehydrate an
-            // existing rule.
-            AddDomainEvent(new AlarmRuleAdded(this));
         }
 
         public string Name { get; set; }
@@ -31,6 +27,14 @@ namespace Ixdalin.Alarms.Domain.AggregatesModel.AlarmRuleAggregate
         public AlarmPriority DefaultPriority { get; set; }
         public ICollection<AlarmEventTrigger> EventTriggers { get; set; }
         public ICollection<Alarm> Alarms { get; set; }
+
+        /// <summary>
+        /// Raises the added event; call once when the rule is first created, not when it is loaded.
+        /// </summary>
+        public void NewAlarmRule()
+        {
+            AddDomainEvent(new AlarmRuleAdded(this));
+        }
 
         public void AddEventTriggers(IEnumerable<AlarmEventTrigger> triggers)
         {
