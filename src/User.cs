@@ -1,3 +1,4 @@
+using System;
 using System.Security.Claims;
 
 namespace Ixdalin.Alarms.Domain
@@ -16,8 +17,8 @@ namespace Ixdalin.Alarms.Domain
         /// </summary>
         public User()
         {
-            DivisionIds = System.Array.Empty<string>();
-            AlarmCategories = System.Array.Empty<string>();
+            DivisionIds = Array.Empty<string>();
+            AlarmCategories = Array.Empty<string>();
         }
 
         public string[] DivisionIds { get; set; }

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using Ixdalin.Alarms.Domain.AggregatesModel.AlarmAggregate;
+using Ixdalin.Alarms.Domain.SeedWork;
 
 namespace Ixdalin.Alarms.Domain.AggregatesModel.AlarmRuleAggregate
 {
@@ -6,11 +8,11 @@ namespace Ixdalin.Alarms.Domain.AggregatesModel.AlarmRuleAggregate
     /// Equality covers namespace, data and priority override, so differing only by override gives
     /// distinct triggers.
     /// </summary>
-    public class AlarmCustomTrigger : SeedWork.ValueObject
+    public class AlarmCustomTrigger : ValueObject
     {
         public string Namespace { get; set; }
         public string Data { get; set; }
-        public AlarmAggregate.AlarmPriority PriorityOverride { get; set; }
+        public AlarmPriority PriorityOverride { get; set; }
 
         protected override IEnumerable<object> GetAtomicValues()
         {
