@@ -21,15 +21,15 @@ namespace Ixdalin.Alarms.Domain.AggregatesModel.AlarmAggregate
             yield return ChangedBy;
             // Key sorting makes comparison independent of insertion order; old entries precede new
             // ones.
-            foreach (var old in OldValues.OrderBy(e => e.Key))
+            foreach (var oldValue in OldValues.OrderBy(e => e.Key))
             {
-                yield return old.ToString();
+                yield return oldValue.ToString();
             }
             // Entries become "[key, value]" strings, so a key moved between dictionaries changes
             // equality.
-            foreach (var nValues in NewValues.OrderBy(e => e.Key))
+            foreach (var newValue in NewValues.OrderBy(e => e.Key))
             {
-                yield return nValues.ToString();
+                yield return newValue.ToString();
             }
         }
     }
